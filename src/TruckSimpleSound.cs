@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class TruckSimpleSound : MonoBehaviour
+{
+
+    public AudioSource audio;
+
+    public static bool bgPlay = true;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // While bgPlay is true, a new one-shot starts every frame. NOSTouch clears it.
+        if (bgPlay == true)
+        {
+            audio.PlayOneShot(audio.clip);
+        }
+
+        if (bgPlay == false)
+        {
+            audio.Stop();
+        }
+
+    }
+    
+
+}
