@@ -30,9 +30,6 @@ public abstract class SceneTest
         AndroidJavaObject.calls.Clear();
         Application.quitting = false;
         Input.buttonDown = -1;
-        Screen.width = 1920;
-        Screen.height = 1080;
-        Time.deltaTime = 1f / 60;
         System.Console.SetOut(output);
         Scene.Load();
     }

@@ -11,9 +11,6 @@ public static class Scene
 
     public static void Main()
     {
-        Screen.width = 1920;
-        Screen.height = 1080;
-        Time.deltaTime = 1f / 60;
         Load();
         Show();
         string line;
@@ -48,10 +45,13 @@ public static class Scene
         return new AudioSource { clip = new AudioClip() };
     }
 
-    // Loads the scene: the objects not kept by DontDestroyOnLoad go, the scene is built anew, and
-    // Start runs on what was built.
+    // Loads the scene on a 1920 x 1080 screen at 60 frames a second: the objects not kept by
+    // DontDestroyOnLoad go, the scene is built anew, and Start runs on what was built.
     public static void Load()
     {
+        Screen.width = 1920;
+        Screen.height = 1080;
+        Time.deltaTime = 1f / 60;
         foreach (GameObject go in GameObject.live.ToArray())
         {
             if (!go.dontDestroyOnLoad)
