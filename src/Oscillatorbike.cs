@@ -16,8 +16,8 @@ public class Oscillatorbike : MonoBehaviour
 		var get_Y = transform.position.y;
 
    		// speed is passed by ref as SmoothDamp's velocity and is overwritten every frame. The
-   		// target depends on frame duration.
-   		var mathfTest = Mathf.SmoothDamp(get_Y, Mathf.Sin(Time.deltaTime) * 200 , ref speed, .3f);
+   		// target swings with the time since the start.
+   		var mathfTest = Mathf.SmoothDamp(get_Y, Mathf.Sin(Time.time) * 200 , ref speed, .3f);
 
 		transform.position =  new Vector3(transform.position.x, (mathfTest+space), transform.position.z);
 

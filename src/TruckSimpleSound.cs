@@ -16,8 +16,8 @@ public class TruckSimpleSound : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // While bgPlay is true, a new one-shot starts every frame. NOSTouch clears it.
-        if (bgPlay == true)
+        // While bgPlay is true, the clip starts again once it has ended. NOSTouch clears it.
+        if (bgPlay == true && !audio.isPlaying)
         {
             audio.PlayOneShot(audio.clip);
         }

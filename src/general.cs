@@ -38,8 +38,10 @@ public class general : MonoBehaviour
         if (scrollSpeed > 1 && playAudio == false) {
             playAudio = true;
         }
-        if (scrollSpeed <= 0.8 && playAudio == true)
+        if (scrollSpeed <= 0.8 && playAudio == true) {
             audio.Stop();
+            playAudio = false;
+        }
         if (playAudio == true) {
             labelText = "Button 1 clicked";
             Debug.Log("Clicked the button with an image");

@@ -62,8 +62,9 @@ public class JobTests : SceneTest
     [Fact]
     public void EngineSoundStopsOnceNosClearsIt()
     {
-        Run("frames 1");
+        Run("frames 3");
         Assert.True(Playing("TruckSimpleSound"));
+        Assert.Equal(1, Find("TruckSimpleSound").GetComponent<AudioSource>().oneShots);
         Run("tap NOSTouch", "release NOSTouch", "frames 1");
         Assert.False(Playing("TruckSimpleSound"));
     }
@@ -93,6 +94,8 @@ public class JobTests : SceneTest
         float first = Find("Oscillatorbike").transform.position.y;
         Run("frames 1");
         Assert.InRange(first, 0.2f, Find("Oscillatorbike").transform.position.y);
+        Run("frames 240");
+        Assert.True(Find("Oscillatorbike").transform.position.y < 0);
     }
 
     [Fact]

@@ -92,6 +92,8 @@ public class RuleTests : SceneTest
         general.scrollSpeed = 0.7f;
         Run("frames 1");
         Assert.False(Playing("general"));
+        Run("tap doorTouch");
+        Assert.Equal("Door Clicked", general.labelText);
     }
 
     [Fact]

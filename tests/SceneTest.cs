@@ -17,6 +17,7 @@ public abstract class SceneTest
 
     protected SceneTest()
     {
+        Time.time = 0f;
         general.scrollSpeed = 0.1f;
         general.labelText = "";
         general.b1down = false;

@@ -101,6 +101,7 @@ public static class Scene
     // One frame: Update on every active object, then OnGUI.
     static void Frame()
     {
+        Time.time += Time.deltaTime;
         foreach (string message in new[]{ "Update", "OnGUI" })
         {
             foreach (GameObject go in GameObject.live.Where(go => go.activeSelf).ToArray())

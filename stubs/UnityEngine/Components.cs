@@ -49,6 +49,8 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public bool isPlaying;
+        // One-shots started since the last Stop, each on a voice of its own.
+        public int oneShots;
 
         public void Play()
         {
@@ -58,12 +60,14 @@ namespace UnityEngine
         public void Stop()
         {
             isPlaying = false;
+            oneShots = 0;
         }
 
         // No sound is output, so a one-shot plays until it is stopped.
         public void PlayOneShot(AudioClip clip)
         {
             isPlaying = true;
+            oneShots++;
         }
     }
 

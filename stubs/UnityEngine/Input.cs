@@ -8,6 +8,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime;
+        public static float time;
     }
 
     public static class Screen
