@@ -13,13 +13,11 @@ public class Oscillatorbike : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-		var get_Y = transform.position.y;
-
    		// speed is passed by ref as SmoothDamp's velocity and is overwritten every frame. The
    		// target swings with the time since the start.
-   		var mathfTest = Mathf.SmoothDamp(get_Y, Mathf.Sin(Time.time) * 200 , ref speed, .3f);
+   		var smoothedY = Mathf.SmoothDamp(transform.position.y, Mathf.Sin(Time.time) * 200 , ref speed, .3f);
 
-		transform.position =  new Vector3(transform.position.x, (mathfTest+space), transform.position.z);
+		transform.position =  new Vector3(transform.position.x, (smoothedY+space), transform.position.z);
 
 	}
 }
