@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class clickToHideBanner : MonoBehaviour
 {
-    BannerAdds test;
+    BannerAdds banner;
 
     void Start()
     {
         // Needs an object named BannerPrefab with BannerAdds to exist at Start.
-        test = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
+        banner = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
     }
 
     void OnMouseDown()
     {
-        test.hideBanner();
+        banner.hideBanner();
     }
 }

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class clickToShowBanner : MonoBehaviour
 {
-	BannerAdds test;
+	BannerAdds banner;
 
 	void Start () {
-		test = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
+		banner = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
 	}
 	
 	void OnMouseDown () {
-		test.showBanner();
+		banner.showBanner();
         // Displays the pixel margins a 0.3 fraction gives, e.g. 324 on 1080.
         guiText.text = 0.3*Screen.width + " " + 0.3*Screen.height ;
 	}

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class clickToShowMargin : MonoBehaviour
 {
-	BannerAdds test;
+	BannerAdds banner;
 
 	void Start () {
-		test = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
+		banner = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
 	}
 	
 	void OnMouseDown () {
         
         // Offsets the banner by 30% of screen width and height.
-        test.setMargins(0.3f, 0.3f);
+        banner.setMargins(0.3f, 0.3f);
 	}
 }

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class clickToShowRules : MonoBehaviour
 {
-    BannerAdds test;
+    BannerAdds banner;
 
     void Start()
     {
-        test = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
+        banner = (BannerAdds)GameObject.Find("BannerPrefab").GetComponent("BannerAdds");
     }
 
     void OnMouseDown()
@@ -18,7 +18,7 @@ public class clickToShowRules : MonoBehaviour
 
         nRules[1] = BannerAdds.Rules.CENTER_VERTICAL;
         nRules[0] = BannerAdds.Rules.ALIGN_PARENT_LEFT;
-        test.setRules(nRules , 2);
+        banner.setRules(nRules , 2);
         
     }
 }

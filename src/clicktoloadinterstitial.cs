@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class clicktoloadinterstitial : MonoBehaviour
 {
-    InterstitialAds test;
+    InterstitialAds interstitial;
 
     void Start()
     {
-        test = (InterstitialAds)GameObject.Find("InterstitialPrefab").GetComponent("InterstitialAds");
+        interstitial = (InterstitialAds)GameObject.Find("InterstitialPrefab").GetComponent("InterstitialAds");
 
     }
 
@@ -14,7 +14,7 @@ public class clicktoloadinterstitial : MonoBehaviour
     {
 
         // Each tap shows the interstitial found once at Start under InterstitialPrefab.
-        test.showInterstitial();
+        interstitial.showInterstitial();
         
     }
 }
