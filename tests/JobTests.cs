@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/jobs.md, driven as the example scene drives the scripts.
+/// One test for each thing the game does, driven as the example scene drives the scripts.
 /// </summary>
 public class JobTests : SceneTest
 {
